@@ -1,5 +1,5 @@
-using Microsoft.Win32;
 using SyvoRix.VS10X.XComments;
+using Microsoft.Win32;
 using SyvoRix.VS10X.XComments.Properties;
 using Xunit;
 
@@ -24,15 +24,6 @@ namespace XComments.Tests
       Assert.Equal(0, OptionsReader.SizeXS);
       Assert.Equal(8, OptionsReader.SizeXXS);
       Settings.Clear();
-    }
-  }
-
-  internal static class Settings
-  {
-    /// <summary>Deletes the extension's settings key.</summary>
-    public static void Clear()
-    {
-      Registry.CurrentUser.DeleteSubKeyTree(Resources.regkey, false);
     }
   }
 }
