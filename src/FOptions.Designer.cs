@@ -203,6 +203,7 @@ namespace SyvoRix.VS10X.XComments
             this.chkXSmall.TabIndex = 17;
             this.chkXSmall.Text = "Enable the 'extra small' comment style (//-- in C#/C++/F#, '-- in VB)";
             this.chkXSmall.UseVisualStyleBackColor = true;
+            this.chkXSmall.CheckedChanged += new System.EventHandler(this.chkXSmall_CheckedChanged);
             // 
             // cmbSizeXSmall
             // 
@@ -241,6 +242,7 @@ namespace SyvoRix.VS10X.XComments
             this.chkSmall.TabIndex = 13;
             this.chkSmall.Text = "Enable the 'small' comment style (//- in C#/C++/F#, '- in VB)";
             this.chkSmall.UseVisualStyleBackColor = true;
+            this.chkSmall.CheckedChanged += new System.EventHandler(this.chkSmall_CheckedChanged);
             // 
             // cmbSizeSmall
             // 
@@ -297,6 +299,7 @@ namespace SyvoRix.VS10X.XComments
             this.chkXLarge.TabIndex = 10;
             this.chkXLarge.Text = "Enable the 'extra large' comment style (//++ in C#/C++/F#, '++ in VB)";
             this.chkXLarge.UseVisualStyleBackColor = true;
+            this.chkXLarge.CheckedChanged += new System.EventHandler(this.chkXLarge_CheckedChanged);
             // 
             // cmbSizeXLarge
             // 
@@ -339,6 +342,7 @@ namespace SyvoRix.VS10X.XComments
             this.chkLarge.TabIndex = 7;
             this.chkLarge.Text = "Enable the 'large' comment style (//+ in C#/C++/F#, '+ in VB)";
             this.chkLarge.UseVisualStyleBackColor = true;
+            this.chkLarge.CheckedChanged += new System.EventHandler(this.chkLarge_CheckedChanged);
             // 
             // cmbSizeLarge
             // 

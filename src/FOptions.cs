@@ -29,6 +29,15 @@ namespace SyvoRix.VS10X.XComments
             _ReadSettings();
         }
 
+        /// <summary>
+        /// Opens on the About tab when about is set.
+        /// </summary>
+        public FOptions(bool about) : this()
+        {
+            if (about)
+                this.tabControl1.SelectedTab = this.tabPage4;
+        }
+
         private void _TTInit()
         {
             bool cs10 = false;

@@ -1,7 +1,11 @@
 // STAND-IN for Visual Studio, the host, which is not rebuilt here. It does the host's part and
 // no more: it composes the extension's MEF parts with the editor services of this folder, and
 //   VsHost.exe FILE   makes a buffer of FILE (.vb is Basic, anything else CSharp), asks the
-//                     extension's tagger for tags one line at a time, and prints them.
+//                     extension's tagger for tags one line at a time, and prints them;
+//   VsHost.exe customize | info   does what another package does with the service it got: it
+//                     calls ShowCustomize or ShowInfo on the extension's package through
+//                     ICommentsExtenderService (siting the package and its Initialize need WPF,
+//                     which Mono has not).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition.Hosting;
@@ -20,8 +24,17 @@ namespace VsHost
     {
       if (args.Length != 1)
       {
-        Console.Error.WriteLine("usage: VsHost.exe FILE");
+        Console.Error.WriteLine("usage: VsHost.exe FILE | customize | info");
         return 2;
+      }
+      if (args[0] == "customize" || args[0] == "info")
+      {
+        ICommentsExtenderService service = new XCommentsPackage();
+        if (args[0] == "customize")
+          service.ShowCustomize();
+        else
+          service.ShowInfo();
+        return 0;
       }
       TextBuffer buffer = new TextBuffer(File.ReadAllText(args[0]), ContentType.Of(args[0]));
       ITagger<ClassificationTag> tagger = CreateTagger(Compose(), buffer);
