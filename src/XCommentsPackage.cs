@@ -18,6 +18,7 @@ namespace SyvoRix.VS10X.XComments
   /// </summary>
   [PackageRegistration(UseManagedResourcesOnly = true)]
   [ProvideAutoLoad(VSConstants.UICONTEXT.NoSolution_string)]
+  [ProvideAutoLoad(VSConstants.UICONTEXT.SolutionExists_string)]
   [ProvideMenuResource("Menus.ctmenu", 1)]
   [ProvideService(typeof(ICommentsExtenderService))]
   [Guid(XCommentsPackage.PackageGuidString)]
