@@ -417,6 +417,9 @@ namespace SyvoRix.VS10X.XComments
         offsetClosure o = new offsetClosure();
         o.offset = 0;
         IClassificationType classif = null;
+        // The end of the text counts as whitespace, so a prefix or keyword that ends the span is
+        // tagged as it is when a line break follows it.
+        Func<int, bool> IsWhiteSpaceAt = (i) => i >= spanText.Length || Char.IsWhiteSpace(spanText, i);
         // An out-of-range Substring leaves word null, so the result is false rather than an
         // exception.
         Func<string, bool> IsWordFound = (item) =>
@@ -429,7 +432,7 @@ namespace SyvoRix.VS10X.XComments
           catch
           {
           }
-          return word != null && word.Equals(item) && (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, matchSingleLineComm + _commentMarkerLen + o.offset + item.Length));
+          return word != null && word.Equals(item) && (!_requireSpaceAfterMarker || IsWhiteSpaceAt(matchSingleLineComm + _commentMarkerLen + o.offset + item.Length));
         };
         // Advances the offset past whitespace. At the end of the text the indexer throws, cd stays
         // 'a', and the loop stops.
@@ -468,7 +471,7 @@ namespace SyvoRix.VS10X.XComments
             {
               o.offset = 1;
               // With RequireWhitespace on, "//!x" is not tagged, while "//! x" is.
-              if (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, p + o.offset))
+              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
               {
                 classif = _commentImportantClassificationType;
               }
@@ -485,7 +488,7 @@ namespace SyvoRix.VS10X.XComments
                 if (c2.Equals(_prefixXL))
                 {
                   o.offset = 2;
-                  if (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, p + o.offset))
+                  if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
                   {
                     classif = _commentImportantXLClassificationType;
                   }
@@ -500,7 +503,7 @@ namespace SyvoRix.VS10X.XComments
                     if (c3.Equals(_prefixXL))
                     {
                       o.offset = 3;
-                      if (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, p + o.offset))
+                      if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
                       {
                         classif = _commentImportantXXLClassificationType;
                       }
@@ -515,7 +518,7 @@ namespace SyvoRix.VS10X.XComments
             if (_enabledXLComments)
             {
               o.offset = 1;
-              if (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, p + o.offset))
+              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
               {
                 classif = _commentXLClassificationType;
               }
@@ -533,7 +536,7 @@ namespace SyvoRix.VS10X.XComments
               if (c2.Equals(_prefixXL))
               {
                 o.offset = 2;
-                if (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, p + o.offset))
+                if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
                 {
                   classif = _commentXXLClassificationType;
                 }
@@ -545,7 +548,7 @@ namespace SyvoRix.VS10X.XComments
             if (_enabledXSComments)
             {
               o.offset = 1;
-              if (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, p + o.offset))
+              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
               {
                 classif = _commentXSClassificationType;
               }
@@ -562,7 +565,7 @@ namespace SyvoRix.VS10X.XComments
               if (c2.Equals(_prefixXS))
               {
                 o.offset = 2;
-                if (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, p + o.offset))
+                if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
                 {
                   classif = _commentXXSClassificationType;
                 }
@@ -574,7 +577,7 @@ namespace SyvoRix.VS10X.XComments
             if (_enabledQuestionComments)
             {
               o.offset = 1;
-              if (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, p + o.offset))
+              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
               {
                 classif = _commentQuestionClassificationType;
               }
@@ -590,7 +593,7 @@ namespace SyvoRix.VS10X.XComments
                 if (c2.Equals(_prefixXL))
                 {
                   o.offset = 2;
-                  if (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, p + o.offset))
+                  if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
                   {
                     classif = _commentQuestionXLClassificationType;
                   }
@@ -605,7 +608,7 @@ namespace SyvoRix.VS10X.XComments
                     if (c3.Equals(_prefixXL))
                     {
                       o.offset = 3;
-                      if (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, p + o.offset))
+                      if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
                       {
                         classif = _commentQuestionXXLClassificationType;
                       }
@@ -620,7 +623,7 @@ namespace SyvoRix.VS10X.XComments
             if (_enabledRemovedComments)
             {
               o.offset = 1;
-              if (!_requireSpaceAfterMarker || Char.IsWhiteSpace(spanText, p + o.offset))
+              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
               {
                 classif = _commentRemovedClassificationType;
               }

@@ -67,6 +67,10 @@ namespace XComments.Tests
       Assert.Empty(Tags(Tagger(), "//!x"));
       Assert.Empty(Tags(Tagger(), "//TODOs"));
       Assert.Equal(new[] { "CS10XCommentImportantClassification: x" }, Tags(Tagger(requireWhitespace: false), "//!x"));
+      // The end of the span ends the prefix or keyword as whitespace does.
+      Assert.Equal(new[] { "CS10XCommentTodoClassification: TODO" }, Tags(Tagger(), "// TODO"));
+      Assert.Equal(new[] { "CS10XCommentImportantClassification: " }, Tags(Tagger(), "//!"));
+      Assert.Equal(new[] { "CS10XCommentQuestionXXLClassification: " }, Tags(Tagger(), "//?++"));
     }
 
     [Fact]
