@@ -73,12 +73,6 @@ namespace SyvoRix.VS10X.XComments
 
     #endregion
 
-    /// <summary>
-    /// Reference holder, so that the IsWordFound and SkipWS lambdas and the switch below all read
-    /// and move the same offset.
-    /// </summary>
-    private sealed class offsetClosure { public int offset; }
-
     #region Constructor
 
     public MyTagger(ITextBuffer buffer, IClassificationTypeRegistryService classificationRegistry, bool isVB, ITextSearchService textSearchService, ITextStructureNavigator textStructureNavigator)
@@ -404,7 +398,7 @@ namespace SyvoRix.VS10X.XComments
         for (int k = 0; k <= matchSingleLineComm; k++)
         {
             char c = spanText[k];
-            if (c.Equals('\u0022'))
+            if (c.Equals('"'))
             {
                 skipS++;
             }
@@ -414,8 +408,8 @@ namespace SyvoRix.VS10X.XComments
             continue;
         }
 
-        offsetClosure o = new offsetClosure();
-        o.offset = 0;
+        // Read and moved by the IsWordFound and SkipWS lambdas and by the switch below.
+        int offset = 0;
         IClassificationType classif = null;
         // The end of the text counts as whitespace, so a prefix or keyword that ends the span is
         // tagged as it is when a line break follows it.
@@ -427,26 +421,26 @@ namespace SyvoRix.VS10X.XComments
           string word = null;
           try
           {
-            word = spanText.Substring(matchSingleLineComm + _commentMarkerLen + o.offset, item.Length);
+            word = spanText.Substring(matchSingleLineComm + _commentMarkerLen + offset, item.Length);
           }
           catch
           {
           }
-          return word != null && word.Equals(item) && (!_requireSpaceAfterMarker || IsWhiteSpaceAt(matchSingleLineComm + _commentMarkerLen + o.offset + item.Length));
+          return word != null && word.Equals(item) && (!_requireSpaceAfterMarker || IsWhiteSpaceAt(matchSingleLineComm + _commentMarkerLen + offset + item.Length));
         };
         // Advances the offset past whitespace. At the end of the text the indexer throws, cd stays
         // 'a', and the loop stops.
         Action SkipWS = () =>
         {
-          o.offset--;
+          offset--;
           char cd;
           do
           {
-            o.offset++;
+            offset++;
             cd = 'a';
             try
             {
-              cd = spanText[matchSingleLineComm + _commentMarkerLen + o.offset];
+              cd = spanText[matchSingleLineComm + _commentMarkerLen + offset];
             }
             catch { }
           } while (Char.IsWhiteSpace(cd));
@@ -469,9 +463,9 @@ namespace SyvoRix.VS10X.XComments
           case _prefixImportant:
             if (_enabledImportantComments)
             {
-              o.offset = 1;
+              offset = 1;
               // With RequireWhitespace on, "//!x" is not tagged, while "//! x" is.
-              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
+              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + offset))
               {
                 classif = _commentImportantClassificationType;
               }
@@ -487,8 +481,8 @@ namespace SyvoRix.VS10X.XComments
                 catch { }
                 if (c2.Equals(_prefixXL))
                 {
-                  o.offset = 2;
-                  if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
+                  offset = 2;
+                  if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + offset))
                   {
                     classif = _commentImportantXLClassificationType;
                   }
@@ -502,8 +496,8 @@ namespace SyvoRix.VS10X.XComments
                     catch { }
                     if (c3.Equals(_prefixXL))
                     {
-                      o.offset = 3;
-                      if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
+                      offset = 3;
+                      if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + offset))
                       {
                         classif = _commentImportantXXLClassificationType;
                       }
@@ -517,8 +511,8 @@ namespace SyvoRix.VS10X.XComments
           case _prefixXL:
             if (_enabledXLComments)
             {
-              o.offset = 1;
-              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
+              offset = 1;
+              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + offset))
               {
                 classif = _commentXLClassificationType;
               }
@@ -535,8 +529,8 @@ namespace SyvoRix.VS10X.XComments
               catch { }
               if (c2.Equals(_prefixXL))
               {
-                o.offset = 2;
-                if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
+                offset = 2;
+                if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + offset))
                 {
                   classif = _commentXXLClassificationType;
                 }
@@ -547,8 +541,8 @@ namespace SyvoRix.VS10X.XComments
           case _prefixXS:
             if (_enabledXSComments)
             {
-              o.offset = 1;
-              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
+              offset = 1;
+              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + offset))
               {
                 classif = _commentXSClassificationType;
               }
@@ -564,8 +558,8 @@ namespace SyvoRix.VS10X.XComments
               catch { }
               if (c2.Equals(_prefixXS))
               {
-                o.offset = 2;
-                if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
+                offset = 2;
+                if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + offset))
                 {
                   classif = _commentXXSClassificationType;
                 }
@@ -576,8 +570,8 @@ namespace SyvoRix.VS10X.XComments
           case _prefixQuestion:
             if (_enabledQuestionComments)
             {
-              o.offset = 1;
-              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
+              offset = 1;
+              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + offset))
               {
                 classif = _commentQuestionClassificationType;
               }
@@ -592,8 +586,8 @@ namespace SyvoRix.VS10X.XComments
                 catch { }
                 if (c2.Equals(_prefixXL))
                 {
-                  o.offset = 2;
-                  if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
+                  offset = 2;
+                  if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + offset))
                   {
                     classif = _commentQuestionXLClassificationType;
                   }
@@ -607,8 +601,8 @@ namespace SyvoRix.VS10X.XComments
                     catch { }
                     if (c3.Equals(_prefixXL))
                     {
-                      o.offset = 3;
-                      if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
+                      offset = 3;
+                      if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + offset))
                       {
                         classif = _commentQuestionXXLClassificationType;
                       }
@@ -622,8 +616,8 @@ namespace SyvoRix.VS10X.XComments
           case _prefixRemoved:
             if (_enabledRemovedComments)
             {
-              o.offset = 1;
-              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + o.offset))
+              offset = 1;
+              if (!_requireSpaceAfterMarker || IsWhiteSpaceAt(p + offset))
               {
                 classif = _commentRemovedClassificationType;
               }
@@ -652,7 +646,7 @@ namespace SyvoRix.VS10X.XComments
           case 'T':
             if (_enabledTodoComments && IsWordFound(_todo))
             {
-              o.offset = 0;
+              offset = 0;
               classif = _commentTodoClassificationType;
             }
             break;
@@ -660,7 +654,7 @@ namespace SyvoRix.VS10X.XComments
           case 'H':
             if (_enabledHackComments && IsWordFound(_hack))
             {
-              o.offset = 0;
+              offset = 0;
               classif = _commentHackClassificationType;
             }
             break;
@@ -668,7 +662,7 @@ namespace SyvoRix.VS10X.XComments
           case 'U':
             if (_enabledUndoneComments && IsWordFound(_undone))
             {
-              o.offset = 0;
+              offset = 0;
               classif = _commentUndoneClassificationType;
             }
             break;
@@ -687,7 +681,7 @@ namespace SyvoRix.VS10X.XComments
           {
             // The length runs to the end of the span, so a span covering several lines would tag
             // everything after the marker.
-            ts = new TagSpan<ClassificationTag>(new SnapshotSpan(span.Snapshot, span.Start.Position + p + o.offset, span.Length - p - o.offset), new ClassificationTag(classif));
+            ts = new TagSpan<ClassificationTag>(new SnapshotSpan(span.Snapshot, span.Start.Position + p + offset, span.Length - p - offset), new ClassificationTag(classif));
           }
           catch(Exception e)
           {
