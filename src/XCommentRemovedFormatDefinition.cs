@@ -23,21 +23,15 @@ namespace SyvoRix.VS10X.XComments
         ForegroundColor = c;
         // Strikethrough
         TextDecoration textDecoration = new TextDecoration();
-        if (textDecoration != null)
-        {
-          textDecoration.Location = TextDecorationLocation.Strikethrough;
-          // The pen reuses the text colour, so the strike line matches the grey text.
-          textDecoration.Pen = new Pen(new SolidColorBrush(c), 1);
-          // FontRecommended makes the pen thickness of 1 relative to the font, so the strike line
-          // scales with the text size.
-          textDecoration.PenThicknessUnit = TextDecorationUnit.FontRecommended;
+        textDecoration.Location = TextDecorationLocation.Strikethrough;
+        // The pen reuses the text colour, so the strike line matches the grey text.
+        textDecoration.Pen = new Pen(new SolidColorBrush(c), 1);
+        // FontRecommended makes the pen thickness of 1 relative to the font, so the strike line
+        // scales with the text size.
+        textDecoration.PenThicknessUnit = TextDecorationUnit.FontRecommended;
 
-          TextDecorations = new TextDecorationCollection();
-          if (TextDecorations != null) 
-          { 
-            TextDecorations.Add(textDecoration);
-          }
-        }
+        TextDecorations = new TextDecorationCollection();
+        TextDecorations.Add(textDecoration);
       }
       catch (Exception ex)
       {
